@@ -1,0 +1,7 @@
+namespace PlatformTools.Core
+{
+    public enum Platform
+    {
+        None
+    }
+}
