@@ -27,8 +27,7 @@ namespace PlatformTools.Platform.Dev
 
         internal void SignOut()
         {
-            // Calling SignOut before any SignIn dereferences a null user.
-            _user.UpdateLoggedIn(false);
+            _user?.UpdateLoggedIn(false);
             _signedIn = false;
             OnSignedOut?.Invoke();
         }

@@ -31,6 +31,7 @@ namespace PlatformTools.Tests
             manager.OnPlatformInitialized += () => initialized++;
             manager.UserManager.OnSignedOut += () => signedOut++;
 
+            manager.SignOut();
             manager.SignIn();
             manager.SignIn();
 
@@ -42,7 +43,7 @@ namespace PlatformTools.Tests
 
             manager.SignOut();
 
-            Assert.Equal(1, signedOut);
+            Assert.Equal(2, signedOut);
             Assert.False(manager.UserManager.SignedIn);
             Assert.False(manager.UserManager.User.LoggedIn);
         }
